@@ -65,7 +65,6 @@ public class StateIdle : BasicState {
                 itchClicked = false;
                 return 12;
             }
-            // A flag whose swipe was too short stays set into later presses.
             if (leftSlapClicked) {
                 // A left slap needs the release more than 20 pixels to the right of the press.
                 if(OldMouse.x- Input.mousePosition.x < -20)
@@ -85,6 +84,8 @@ public class StateIdle : BasicState {
                     return 15;
                 }
             }
+            // A release ends the gesture, whatever it gave.
+            itchClicked = leftSlapClicked = rightSlapClicked = false;
         }
          
 		return id;
