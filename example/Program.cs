@@ -10,7 +10,7 @@ using UnityEngine;
 /// into a mouse press or release, a wait, a screen button or an animation event.
 /// </summary>
 public static class Program {
-	public static Zombie zombie;
+	static Zombie zombie;
 	static MonoBehaviour[] scripts;
 
 	public static void Main()
