@@ -4,7 +4,7 @@ using UnityEngine;
 /// Football routine that shows prop 2 and hides it 8.4 seconds in.
 /// </summary>
 public class StateFootball : BasicState {
-    bool flag;
+    bool propHidden;
 
     public StateFootball(Zombie target, int id) :
         base(target, id)
@@ -18,11 +18,11 @@ public class StateFootball : BasicState {
     public override int Update()
     {
         target.time += Time.deltaTime;
-        // The flag makes sure the prop is hidden once, not every frame after 8.4 s.
-        if (target.time >= 8.4f && !flag)
+        // propHidden makes sure the prop is hidden once, not every frame after 8.4 s.
+        if (target.time >= 8.4f && !propHidden)
         {
             target.objs[2].SetActive(false);
-            flag = true;
+            propHidden = true;
         }
         // A strict comparison, unlike the slap states, so it ends one frame later at an exact
         // match.

@@ -5,8 +5,8 @@ using UnityEngine;
 /// "padaet".
 /// </summary>
 public class StateRope : BasicState {
-    bool flag;
-    bool flag1;
+    bool fallPlayed;
+    bool padaetPlayed;
 
     public StateRope(Zombie target, int id) :
         base(target, id)
@@ -21,17 +21,17 @@ public class StateRope : BasicState {
     public override int Update()
     {
         target.time += Time.deltaTime;
-        // Each flag keeps its cue from firing on every frame after its time.
-        if (target.time >= 20 && !flag)
+        // Each bool keeps its cue from firing on every frame after its time.
+        if (target.time >= 20 && !fallPlayed)
         {
             target.objs[7].SetActive(false);
             MusicController.Instance.PlayEffectByName("fall");
-            flag = true;
+            fallPlayed = true;
         }
-        if (target.time >= 21.8f && !flag1)
+        if (target.time >= 21.8f && !padaetPlayed)
         {
             MusicController.Instance.PlayEffectByName("padaet");
-            flag1 = true;
+            padaetPlayed = true;
         }
         Debug.Log(target.time);
         // Both cues fire only if the current clip runs longer than 21.8 seconds.
