@@ -4,7 +4,6 @@ using UnityEngine;
 /// Dance with looped music that runs until the next tap, with no time limit.
 /// </summary>
 public class StateGangnam : BasicState {
-    bool flag;
     public StateGangnam(Zombie target, int id) :
         base(target, id)
     {

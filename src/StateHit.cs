@@ -4,7 +4,6 @@ using UnityEngine;
 /// Hit animation that also drives the diamond animation on object 5.
 /// </summary>
 public class StateHit : BasicState {
-    bool flag;
 	public StateHit(Zombie target, int id) :
 		base(target, id)
 	{

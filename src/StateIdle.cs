@@ -7,7 +7,6 @@ using UnityEngine;
 public class StateIdle : BasicState {
     private const float TIME_BEFORE_ACTION = 7;
     float beforeAction;
-    float f;
 
     Vector3 OldMouse;
 
