@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Starts the legacy "dance" Animation on the model; no Update override is shown here.
+/// Starts the legacy "dance" Animation on the model; with no Update of its own, it stays until a
+/// screen button sets another state.
 /// </summary>
 public class StateDance : BasicState {
     
